@@ -5,6 +5,131 @@ using System;
 
 public partial class GameMain : MonoBehaviour
 {
+    //--------------------------------------------インスペクターで設定する値
+    // The scene sets these, as the inspector does in Unity. Update builds the camera from them
+    // (1280x720 at 100 pixels a unit), OnTouchEV uses the tap range, NotInputAd the idle seconds.
+    public Camera cam;
+    public float cam_width, cam_height, pixelPerUnit;
+    public float NotInputAd_On;
+    public float OnTouchrange_play;
+
+    //--------------------------------------------視点
+    // VIEW_SIDEn is base view n (0 to 3) and VIEW_ZOOMk is view k + 4. NOP, outside 0 to 42, marks
+    // an empty return slot.
+    enum Views_ListUp { VIEW_SIDE0 = 0, VIEW_ZOOM14 = 18, VIEW_ZOOM17 = 21, VIEW_ZOOM32 = 36, VIEW_ZOOM36 = 40, NOP = -1 }
+    const int _11_VIEW_ZOOM7 = 11, _12_VIEW_ZOOM8 = 12, _13_VIEW_ZOOM9 = 13, _14_VIEW_ZOOM10 = 14,
+        _15_VIEW_ZOOM11 = 15, _16_VIEW_ZOOM12 = 16, _17_VIEW_ZOOM13 = 17, _18_VIEW_ZOOM14 = 18,
+        _19_VIEW_ZOOM15 = 19, _20_VIEW_ZOOM16 = 20, _21_VIEW_ZOOM17 = 21, _22_VIEW_ZOOM18 = 22,
+        _23_VIEW_ZOOM19 = 23, _24_VIEW_ZOOM20 = 24, _25_VIEW_ZOOM21 = 25, _26_VIEW_ZOOM22 = 26,
+        _27_VIEW_ZOOM23 = 27, _28_VIEW_ZOOM24 = 28, _31_VIEW_ZOOM27 = 31, _32_VIEW_ZOOM28 = 32,
+        _33_VIEW_ZOOM29 = 33, _34_VIEW_ZOOM30 = 34, _35_VIEW_ZOOM31 = 35, _36_VIEW_ZOOM32 = 36,
+        _37_VIEW_ZOOM33 = 37, _38_VIEW_ZOOM34 = 38, _39_VIEW_ZOOM35 = 39, _40_VIEW_ZOOM36 = 40,
+        _41_VIEW_ZOOM37 = 41;
+    GameObject[] Views = new GameObject[43];
+    int ViewSpot;
+    int ViewReturn = (int)Views_ListUp.NOP;
+    int ViewReturn2 = (int)Views_ListUp.NOP;
+
+    //--------------------------------------------アイテム
+    GameObject[] ItemGets = new GameObject[7];
+    int[] ItemGet_Flag = new int[7];
+    int ItemSelect_Flag, ItemSelectBig_Flag;
+    bool ItemWindow_Flag, FirstItemGet_Flag, ItemSelectBigSENot_Flag;
+    Vector3 Odd_ItemGets_Pos, Odd_ItemGets_Scale;
+
+    //--------------------------------------------進行フラグ（セーブする）
+    bool Prog_Item_ChessKnight_Flag, Prog_Item_ChessBishop_Flag, Prog_Item_ChessRook_Flag,
+        Prog_Item_ChessQueen_Flag, Prog_Item_ChessKing_Flag, Prog_Item_OpinionPaper_Flag,
+        Prog_Item_Tongs_Flag, Prog_Item_Choke_Flag, Prog_Item_Key_Flag;
+    int[] TrophyBoxBtn = new int[4];
+    int[] GlobeBoxBtn = new int[4];
+    int[] BlackboardBtn = new int[10];
+    int[] DartsBoxBtn = new int[4];
+    int[] SmartphoneBtn = new int[4];
+    bool Prog_Gimmic_TrophyBox_Clear_Flag, Prog_Gimmic_GlobeBox_Clear_Flag,
+        Prog_Gimmic_SofaBox_Clear_Flag, Prog_Gimmic_PCBox_Clear_Flag, Prog_Gimmic_Chess_Clear_Flag,
+        Prog_Gimmic_DartsBox_501Clear_Flag, Prog_Gimmic_DartsBox_701Clear_Flag,
+        Prog_Gimmic_DoorOpen1_Flag, Prog_Gimmic_DoorOpen2_Flag, Prog_Gimmic_DrawerKeyOpen_Flag;
+    bool Prog_Gimmic_PCSideLocker0Open_Flag, Prog_Gimmic_PCSideLocker1Open_Flag,
+        Prog_Gimmic_PCSideLocker2Open_Flag, Prog_Gimmic_PCSideLocker3Open_Flag,
+        Prog_Gimmic_DartsSideLocker01Open_Flag, Prog_Gimmic_DartsSideLocker02Open_Flag,
+        Prog_Gimmic_DartsSideLocker1Open_Flag, Prog_Gimmic_DartsSideLocker2Open_Flag,
+        Prog_Gimmic_DartsSideLocker3Open_Flag;
+
+    //--------------------------------------------進行フラグ（セーブしない）
+    bool Prog_Gimmic_GlobeTurn_Flag;
+    bool Prog_Gimmic_Put_ChessKnight_Flag, Prog_Gimmic_Put_ChessBishop_Flag,
+        Prog_Gimmic_Put_ChessRook_Flag, Prog_Gimmic_Put_ChessQueen_Flag, Prog_Gimmic_Put_ChessKing_Flag;
+    int Prog_Gimmic_ChessOrder_Flag;
+    int[] Prog_Gimmic_ChessPut_Flag = new int[64];
+
+    //--------------------------------------------入力・広告・演出
+    bool InputWait_Flag, DescriptionFlag, OPEnd_Flag, FlickFlag, DateLoad_Flag;
+    bool NotInputAd_Flag, NotInputAd_TimeInputFlag;
+    float NotInputAd_OnTime, AdWaitTime;
+    float OnTouchStart_x, OnTouchStart_y;
+    Vector3 aTapPoint;
+    GameObject ClickEffect, ReturnBtnEffect, UIObj, OPObj, DescriptionObj;
+
+    //--------------------------------------------シーンのオブジェクト（Startで取得）
+    GameObject Obj_MovieAD, Obj_OtherAppGameMain_Button;
+    GameObject Obj_00_base0_2_BearBoxOpen, Obj_00_base0_2_Chess, Obj_00_base0_2_DrawerOpen,
+        Obj_00_base0_3_WhiteboardRot;
+    GameObject Obj_01_base1_2_PCBoxOpen, Obj_01_base1_2_TrophyBoxOpen, Obj_01_base1_2_Locker0Open,
+        Obj_01_base1_3_Locker1Open, Obj_01_base1_4_Locker2Open, Obj_01_base1_5_Locker3Open;
+    GameObject Obj_02_base2_2_DartsBoxOpen, Obj_02_base2_2_GlobeBoxOpen,
+        Obj_02_base2_2_Locker01Open, Obj_02_base2_2_Locker3Open, Obj_02_base2_3_Locker2Open,
+        Obj_02_base2_4_Locker1Open;
+    GameObject Obj_03_base3_2_SofaBoxOpen, Obj_03_base3_2_Locker01Open, Obj_03_base3_2_Locker3Open,
+        Obj_03_base3_3_Locker02Open, Obj_03_base3_3_Locker2Open, Obj_03_base3_4_Locker1Open;
+    GameObject Obj_03_Number_0, Obj_03_Number_1, Obj_03_Number_2, Obj_03_Number_3, Obj_03_Number_4,
+        Obj_03_Number_5, Obj_03_Number_6, Obj_03_Number_7, Obj_03_Number_8, Obj_03_Number_9;
+    GameObject Obj_04_zoom0_2_Chess, Obj_04_zoom0_2_Drawer, Obj_04_zoom0_5;
+    GameObject Obj_06_zoom2_2_OpinionBoxOpen, Obj_06_zoom2_2_OpinionPaperIn;
+    GameObject Obj_12_zoom8_2_TrophyBoxOpen, Obj_12_zoom8_5_Locker3Open;
+    GameObject Obj_14_Rho00, Obj_14_Rho01, Obj_14_Rho02, Obj_14_Rho03, Obj_14_Rho04,
+        Obj_14_Rho10, Obj_14_Rho11, Obj_14_Rho12, Obj_14_Rho13, Obj_14_Rho14,
+        Obj_14_Rho20, Obj_14_Rho21, Obj_14_Rho22, Obj_14_Rho23, Obj_14_Rho24,
+        Obj_14_Rho30, Obj_14_Rho31, Obj_14_Rho32, Obj_14_Rho33, Obj_14_Rho34;
+    GameObject Obj_16_zoom12_2_PawnNot;
+    GameObject Obj_19_zoom15_2_PCBoxOpen, Obj_19_zoom15_2_Print;
+    GameObject Obj_20_zoom16_2_GlobeBoxOpen;
+    GameObject Obj_21_zoom17_2;
+    GameObject Obj_24_zoom20_2_DartsBoxOpen, Obj_24_zoom20_5;
+    GameObject Obj_26_Number_0, Obj_26_Number_1, Obj_26_Number_2, Obj_26_Number_3,
+        Obj_26_zoom22_2_DartsBoxIn;
+    GameObject Obj_28_zoom24_2_Locker01Open, Obj_28_zoom24_2_Locker3Open,
+        Obj_28_zoom24_3_Locker02Open, Obj_28_zoom24_3_Locker2Open, Obj_28_zoom24_4_Locker1Open;
+    GameObject Obj_29_zoom25_2_TongsNot;
+    GameObject Obj_31_Number_0, Obj_31_Number_1, Obj_31_Number_2, Obj_31_Number_3, Obj_31_Number_4,
+        Obj_31_Number_5, Obj_31_Number_6, Obj_31_Number_7, Obj_31_Number_8, Obj_31_Number_9;
+    GameObject Obj_34_zoom30_2_SofaBoxOpen;
+    GameObject Obj_35_zoom31_2_OpinionPaperNot;
+    GameObject Obj_36_zoom32_2;
+    GameObject Obj_36_Chess_0, Obj_36_Chess_1, Obj_36_Chess_2, Obj_36_Chess_3, Obj_36_Chess_4,
+        Obj_36_Chess_5, Obj_36_Chess_6, Obj_36_Chess_7, Obj_36_Chess_8, Obj_36_Chess_9,
+        Obj_36_Chess_10, Obj_36_Chess_11, Obj_36_Chess_12, Obj_36_Chess_13, Obj_36_Chess_14,
+        Obj_36_Chess_15, Obj_36_Chess_16, Obj_36_Chess_17, Obj_36_Chess_18, Obj_36_Chess_19,
+        Obj_36_Chess_20, Obj_36_Chess_21, Obj_36_Chess_22, Obj_36_Chess_23, Obj_36_Chess_24,
+        Obj_36_Chess_25, Obj_36_Chess_26, Obj_36_Chess_27, Obj_36_Chess_28, Obj_36_Chess_29,
+        Obj_36_Chess_30, Obj_36_Chess_31, Obj_36_Chess_32, Obj_36_Chess_33, Obj_36_Chess_34,
+        Obj_36_Chess_35, Obj_36_Chess_36, Obj_36_Chess_37, Obj_36_Chess_38, Obj_36_Chess_39,
+        Obj_36_Chess_40, Obj_36_Chess_41, Obj_36_Chess_42, Obj_36_Chess_43, Obj_36_Chess_44,
+        Obj_36_Chess_45, Obj_36_Chess_46, Obj_36_Chess_47, Obj_36_Chess_48, Obj_36_Chess_49,
+        Obj_36_Chess_50, Obj_36_Chess_51, Obj_36_Chess_52, Obj_36_Chess_53, Obj_36_Chess_54,
+        Obj_36_Chess_55, Obj_36_Chess_56, Obj_36_Chess_57, Obj_36_Chess_58, Obj_36_Chess_59,
+        Obj_36_Chess_60, Obj_36_Chess_61, Obj_36_Chess_62, Obj_36_Chess_63;
+    GameObject Obj_37_Cir00, Obj_37_Cir01, Obj_37_Cir02, Obj_37_Cir03,
+        Obj_37_Cir10, Obj_37_Cir11, Obj_37_Cir12, Obj_37_Cir13,
+        Obj_37_Cir20, Obj_37_Cir21, Obj_37_Cir22, Obj_37_Cir23,
+        Obj_37_Cir30, Obj_37_Cir31, Obj_37_Cir32, Obj_37_Cir33;
+    GameObject Obj_38_zoom34_2_PCBoxOpen;
+    GameObject Obj_39_zoom35_2_Print;
+    GameObject Obj_41_Number_0, Obj_41_Number_1, Obj_41_Number_2, Obj_41_Number_3;
+    GameObject Obj_42_zoom38_2_Locker0Open, Obj_42_zoom38_3_Locker1Open,
+        Obj_42_zoom38_4_Locker2Open, Obj_42_zoom38_5_Locker3Open;
+    GameObject Obj_ChessNot0, Obj_ChessNot1, Obj_ChessNot2, Obj_ChessNot3, Obj_ChessNot4;
+
     /// <summary>
     /// 初期化時にデータを読み込む処理
     /// </summary>
@@ -692,4 +817,68 @@ public partial class GameMain : MonoBehaviour
         Debug.Log("★データロード完了");
 
     } //データロード関数終
+
+    /// <summary>
+    /// 進行状況をセーブする処理（DateLoadが読むキーをすべて書く）
+    /// </summary>
+    void DateSave()
+    {
+        //★変換規則：bool型のものは0= FALSE 1= TRUEで保存する
+        PlayerPrefs.SetInt("Prog_Item_ChessKnight_Flag", Convert.ToInt32(Prog_Item_ChessKnight_Flag));
+        PlayerPrefs.SetInt("Prog_Item_ChessBishop_Flag", Convert.ToInt32(Prog_Item_ChessBishop_Flag));
+        PlayerPrefs.SetInt("Prog_Item_ChessRook_Flag", Convert.ToInt32(Prog_Item_ChessRook_Flag));
+        PlayerPrefs.SetInt("Prog_Item_ChessQueen_Flag", Convert.ToInt32(Prog_Item_ChessQueen_Flag));
+        PlayerPrefs.SetInt("Prog_Item_ChessKing_Flag", Convert.ToInt32(Prog_Item_ChessKing_Flag));
+        PlayerPrefs.SetInt("Prog_Item_OpinionPaper_Flag", Convert.ToInt32(Prog_Item_OpinionPaper_Flag));
+        PlayerPrefs.SetInt("Prog_Item_Tongs_Flag", Convert.ToInt32(Prog_Item_Tongs_Flag));
+        PlayerPrefs.SetInt("Prog_Item_Choke_Flag", Convert.ToInt32(Prog_Item_Choke_Flag));
+        PlayerPrefs.SetInt("Prog_Item_Key_Flag", Convert.ToInt32(Prog_Item_Key_Flag));
+        PlayerPrefs.SetInt("TrophyBoxBtn[0]", TrophyBoxBtn[0]);
+        PlayerPrefs.SetInt("TrophyBoxBtn[1]", TrophyBoxBtn[1]);
+        PlayerPrefs.SetInt("TrophyBoxBtn[2]", TrophyBoxBtn[2]);
+        PlayerPrefs.SetInt("TrophyBoxBtn[3]", TrophyBoxBtn[3]);
+        PlayerPrefs.SetInt("Prog_Gimmic_TrophyBox_Clear_Flag", Convert.ToInt32(Prog_Gimmic_TrophyBox_Clear_Flag));
+        PlayerPrefs.SetInt("GlobeBoxBtn[0]", GlobeBoxBtn[0]);
+        PlayerPrefs.SetInt("GlobeBoxBtn[1]", GlobeBoxBtn[1]);
+        PlayerPrefs.SetInt("GlobeBoxBtn[2]", GlobeBoxBtn[2]);
+        PlayerPrefs.SetInt("GlobeBoxBtn[3]", GlobeBoxBtn[3]);
+        PlayerPrefs.SetInt("Prog_Gimmic_GlobeBox_Clear_Flag", Convert.ToInt32(Prog_Gimmic_GlobeBox_Clear_Flag));
+        PlayerPrefs.SetInt("BlackboardBtn[0]", BlackboardBtn[0]);
+        PlayerPrefs.SetInt("BlackboardBtn[1]", BlackboardBtn[1]);
+        PlayerPrefs.SetInt("BlackboardBtn[2]", BlackboardBtn[2]);
+        PlayerPrefs.SetInt("BlackboardBtn[3]", BlackboardBtn[3]);
+        PlayerPrefs.SetInt("BlackboardBtn[4]", BlackboardBtn[4]);
+        PlayerPrefs.SetInt("BlackboardBtn[5]", BlackboardBtn[5]);
+        PlayerPrefs.SetInt("BlackboardBtn[6]", BlackboardBtn[6]);
+        PlayerPrefs.SetInt("BlackboardBtn[7]", BlackboardBtn[7]);
+        PlayerPrefs.SetInt("BlackboardBtn[8]", BlackboardBtn[8]);
+        PlayerPrefs.SetInt("BlackboardBtn[9]", BlackboardBtn[9]);
+        PlayerPrefs.SetInt("Prog_Gimmic_SofaBox_Clear_Flag", Convert.ToInt32(Prog_Gimmic_SofaBox_Clear_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_PCSideLocker0Open_Flag", Convert.ToInt32(Prog_Gimmic_PCSideLocker0Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_PCSideLocker1Open_Flag", Convert.ToInt32(Prog_Gimmic_PCSideLocker1Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_PCSideLocker2Open_Flag", Convert.ToInt32(Prog_Gimmic_PCSideLocker2Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_PCSideLocker3Open_Flag", Convert.ToInt32(Prog_Gimmic_PCSideLocker3Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_DartsSideLocker01Open_Flag", Convert.ToInt32(Prog_Gimmic_DartsSideLocker01Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_DartsSideLocker02Open_Flag", Convert.ToInt32(Prog_Gimmic_DartsSideLocker02Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_DartsSideLocker1Open_Flag", Convert.ToInt32(Prog_Gimmic_DartsSideLocker1Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_DartsSideLocker2Open_Flag", Convert.ToInt32(Prog_Gimmic_DartsSideLocker2Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_DartsSideLocker3Open_Flag", Convert.ToInt32(Prog_Gimmic_DartsSideLocker3Open_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_PCBox_Clear_Flag", Convert.ToInt32(Prog_Gimmic_PCBox_Clear_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_Chess_Clear_Flag", Convert.ToInt32(Prog_Gimmic_Chess_Clear_Flag));
+        PlayerPrefs.SetInt("DartsBoxBtn[0]", DartsBoxBtn[0]);
+        PlayerPrefs.SetInt("DartsBoxBtn[1]", DartsBoxBtn[1]);
+        PlayerPrefs.SetInt("DartsBoxBtn[2]", DartsBoxBtn[2]);
+        PlayerPrefs.SetInt("DartsBoxBtn[3]", DartsBoxBtn[3]);
+        PlayerPrefs.SetInt("Prog_Gimmic_DartsBox_501Clear_Flag", Convert.ToInt32(Prog_Gimmic_DartsBox_501Clear_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_DoorOpen1_Flag", Convert.ToInt32(Prog_Gimmic_DoorOpen1_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_DartsBox_701Clear_Flag", Convert.ToInt32(Prog_Gimmic_DartsBox_701Clear_Flag));
+        PlayerPrefs.SetInt("Prog_Gimmic_DrawerKeyOpen_Flag", Convert.ToInt32(Prog_Gimmic_DrawerKeyOpen_Flag));
+        PlayerPrefs.SetInt("SmartphoneBtn[0]", SmartphoneBtn[0]);
+        PlayerPrefs.SetInt("SmartphoneBtn[1]", SmartphoneBtn[1]);
+        PlayerPrefs.SetInt("SmartphoneBtn[2]", SmartphoneBtn[2]);
+        PlayerPrefs.SetInt("SmartphoneBtn[3]", SmartphoneBtn[3]);
+        PlayerPrefs.SetInt("Prog_Gimmic_DoorOpen2_Flag", Convert.ToInt32(Prog_Gimmic_DoorOpen2_Flag));
+        PlayerPrefs.Save();
+        Debug.Log("★データセーブ完了");
+    }
 }

@@ -1,0 +1,93 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// BGMと効果音を番号で鳴らす（音量はvolumeで設定する）
+/// </summary>
+public class SoundManager : SingletonMonoBehaviour<SoundManager>
+{
+    //効果音の番号（名前の頭の数字がPlaySE(int)に渡す番号と同じ）
+    public enum SE_ID
+    {
+        _0_OPEN_01 = 0,
+        _1_TAP = 1,
+        _2_ITEM_CHANGE = 2,
+        _3_ITEM_GET = 3,
+        _5_VIEW_ZOOM1 = 5,
+        _11_VIEW_ZOOM7 = 11,
+        _12_VIEW_ZOOM8 = 12,
+        _15_VIEW_ZOOM11 = 15,
+        _16_VIEW_ZOOM12 = 16,
+        _19_VIEW_ZOOM15 = 19,
+        _21_VIEW_ZOOM17 = 21,
+        _22_VIEW_ZOOM18 = 22,
+        _31_VIEW_ZOOM27 = 31,
+        _32_VIEW_ZOOM28 = 32,
+    }
+
+    [System.Serializable]
+    public class Volume
+    {
+        public float BGM = 1f;
+        public float SE = 1f;
+    }
+
+    public Volume volume = new Volume();
+    //インスペクターで設定するクリップ
+    public AudioClip[] BGM_Clips;
+    public AudioClip[] SE_Clips;
+    //BGMを切り替えるときのフェード時間（秒）
+    public float fadeTime = 1f;
+
+    private AudioSource bgmSource;
+    private AudioSource seSource;
+
+    void Awake()
+    {
+        bgmSource = gameObject.AddComponent<AudioSource>();
+        bgmSource.loop = true;
+        seSource = gameObject.AddComponent<AudioSource>();
+    }
+
+    public void PlayBGM(int index)
+    {
+        bgmSource.Stop();
+        bgmSource.clip = BGM_Clips[index];
+        bgmSource.volume = volume.BGM;
+        bgmSource.Play();
+    }
+
+    /// <summary>
+    /// 今のBGMをフェードアウトしてから、新しいBGMをフェードインする
+    /// </summary>
+    public void PlayBGM_Fade(int index)
+    {
+        StartCoroutine(FadeBGM(index));
+    }
+
+    private IEnumerator FadeBGM(int index)
+    {
+        while (bgmSource.volume > 0f)
+        {
+            bgmSource.volume -= volume.BGM * Time.deltaTime / fadeTime;
+            yield return null;
+        }
+        PlayBGM(index);
+        bgmSource.volume = 0f;
+        while (bgmSource.volume < volume.BGM)
+        {
+            bgmSource.volume = System.Math.Min(volume.BGM, bgmSource.volume + volume.BGM * Time.deltaTime / fadeTime);
+            yield return null;
+        }
+    }
+
+    public void PlaySE(int index)
+    {
+        seSource.PlayOneShot(SE_Clips[index], volume.SE);
+    }
+
+    public void PlaySE(SE_ID id)
+    {
+        PlaySE((int)id);
+    }
+}
