@@ -227,13 +227,13 @@ public partial class GameMain : MonoBehaviour
     }
 
     /// <summary>
-    /// Same timing as GameClear1. Only the sound, the object shown and which StartOptions ending
-    /// flag is set differ.
+    /// Same timing as GameClear1. The sound, the object shown, the door flag (DoorOpen2) and which
+    /// StartOptions ending flag is set differ.
     /// </summary>
     private IEnumerator GameClear2()
     {
         InputWait_Flag = true;
-        Prog_Gimmic_DoorOpen1_Flag = true;
+        Prog_Gimmic_DoorOpen2_Flag = true;
 
         SoundManager.Instance.PlaySE(SoundManager.SE_ID._32_VIEW_ZOOM28);
         //ジャンプSE

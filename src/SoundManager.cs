@@ -44,6 +44,8 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager>
 
     void Awake()
     {
+        //シーンが変わってもBGMを鳴らし続ける（エンディングへのフェード）
+        DontDestroyOnLoad(gameObject);
         bgmSource = gameObject.AddComponent<AudioSource>();
         bgmSource.loop = true;
         seSource = gameObject.AddComponent<AudioSource>();

@@ -58,7 +58,7 @@ namespace UnityEngine
             {
                 Record("scene loaded: " + pendingScene);
                 pendingScene = null;
-                DestroyAll();
+                Destroy(true);
             }
         }
 
@@ -85,7 +85,7 @@ namespace UnityEngine
         public static void Quit()
         {
             foreach (var mb in Behaviours()) Send(mb, "OnApplicationQuit");
-            DestroyAll();
+            Destroy(false);
             PlayerPrefs.Save();
             Record("application quit");
         }
@@ -98,13 +98,15 @@ namespace UnityEngine
             Console.WriteLine("[stand-in] " + line);
         }
 
-        static void DestroyAll()
+        /// <summary>Destroys the scene's objects; a scene load keeps those under a DontDestroyOnLoad root.</summary>
+        static void Destroy(bool sceneLoad)
         {
-            var all = Objects.SelectMany(o => o.components.OfType<MonoBehaviour>().Select(mb => (o, mb))).ToList();
+            var doomed = Objects.Where(o => !(sceneLoad && o.Root.persistent)).ToList();
+            var all = doomed.SelectMany(o => o.components.OfType<MonoBehaviour>().Select(mb => (o, mb))).ToList();
             foreach (var (o, mb) in all) if (o.activeInHierarchy && mb.enabled) Send(mb, "OnDisable");
             foreach (var (o, mb) in all) if (mb.awoken) Send(mb, "OnDestroy");
-            Objects.Clear();
-            routines.Clear();
+            Objects.RemoveAll(doomed.Contains);
+            routines.RemoveAll(r => doomed.Contains(r.owner.gameObject));
         }
 
         static List<MonoBehaviour> Behaviours() =>
@@ -187,6 +189,9 @@ namespace UnityEngine
     {
         public virtual string name { get; set; }
 
+        /// <summary>Keeps the object (and its children) when another scene is loaded.</summary>
+        public static void DontDestroyOnLoad(Object target) => ((target as Component)?.gameObject ?? (GameObject)target).persistent = true;
+
         public static T FindObjectOfType<T>() where T : Component =>
             Engine.Objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
     }
@@ -194,6 +199,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
+        internal bool persistent;
         bool active = true;
 
         public GameObject(string name)
@@ -204,6 +210,7 @@ namespace UnityEngine
         }
 
         public Transform transform => (Transform)components[0];
+        internal GameObject Root => transform.parent == null ? this : transform.parent.gameObject.Root;
         public bool activeSelf => active;
         public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 

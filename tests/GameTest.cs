@@ -21,10 +21,35 @@ public abstract class GameTest
         Engine.Frame();
     }
 
+    /// <summary>Starts again on a save that holds these keys ("Key" is 1, "Key=5" is 5), chosen
+    /// to continue, and leaves the opening.</summary>
+    protected void Continue(params string[] keys)
+    {
+        foreach (var key in keys)
+        {
+            var parts = key.Split('=');
+            PlayerPrefs.SetInt(parts[0], parts.Length > 1 ? int.Parse(parts[1]) : 1);
+        }
+        PlayerPrefs.Save();
+        Start(continueGame: true);
+        Tap("Opening_us");
+    }
+
     protected void Tap(params string[] names)
     {
         foreach (var name in names) Assert.True(scene.Tap(name), name);
     }
+
+    protected void Tap(string name, int times)
+    {
+        for (int i = 0; i < times; i++) Tap(name);
+    }
+
+    protected void Wait(float seconds) => Engine.Run(seconds);
+    protected bool Saved(string key, int value = 1) => File.ReadAllLines(prefsFile).Contains(key + "\t" + value);
+    protected float Alpha(string name) => Obj(name).GetComponent<SpriteRenderer>().color.a;
+    protected float WindowAlpha() => Obj("ItemWindow").GetComponent<CanvasRenderer>().GetAlpha();
+    protected StartOptions Options => Obj("UI").GetComponent<StartOptions>();
 
     protected GameObject Obj(string name) => scene.Objects[name];
     protected bool Active(string name) => Obj(name).activeInHierarchy;
