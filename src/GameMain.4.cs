@@ -9,21 +9,21 @@ public partial class GameMain : MonoBehaviour
     //OnTouchイベント
     void OnTouchEV()
     {
-        // Once the opening has been dismissed, every call pushes the idle-ad timer forward, even
-        // on frames with no press. That keeps the ad from firing while the player is active.
+        // Once the opening has been dismissed the idle ad stays armed: after an idle ad has been
+        // shown, this arms it again and NotInputAd starts a new wait.
         if (OPEnd_Flag) { NotInputAd_Flag = true; }
-        // This reset runs before the input gate below, so it still runs while the options UI or
-        // InputWait_Flag is blocking taps.
-        if (NotInputAd_Flag)   //広告時間リセット
-        {
-            // Real time since startup is used so the idle measure is not affected by
-            // Time.timeScale.
-            NotInputAd_OnTime = Time.realtimeSinceStartup;
-            NotInputAd_TimeInputFlag = true;
-        }
         //オプション表示中は操作できない
         if (!InputWait_Flag && !UIObj.GetComponent<StartOptions>().InputWait_UI_Flag && Input.GetMouseButtonDown(0))
         {
+            // A press restarts the idle time, so the idle ad fires only after NotInputAd_On seconds
+            // without one.
+            if (NotInputAd_Flag)   //広告時間リセット
+            {
+                // Real time since startup is used so the idle measure is not affected by
+                // Time.timeScale.
+                NotInputAd_OnTime = Time.realtimeSinceStartup;
+                NotInputAd_TimeInputFlag = true;
+            }
             // The start point is taken from the same frame's mouse position that the range test
             // below compares against.
             OnTouchStart_x = Input.mousePosition.x;                 //最初にタッチした場所
