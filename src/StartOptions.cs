@@ -22,14 +22,12 @@ public class StartOptions : MonoBehaviour
     //フェードのアニメーション
     public AnimationClip fadeColorAnimationClip;
     public Animator animColorFade;
-    //エンディングのシーン名
-    public string endingScene = "Ending";
 
     /// <summary>
     /// エンディングのシーンを読み込む（GameMainがフェードの途中でInvokeする）
     /// </summary>
     public void LoadEnding()
     {
-        SceneManager.LoadScene(endingScene);
+        SceneManager.LoadScene("Ending");
     }
 }

@@ -17,7 +17,7 @@ namespace UnityEngine
     /// <summary>The host's side of the stand-in: builds nothing itself, runs frames and events.</summary>
     public static class Engine
     {
-        public const float FrameTime = 1f / 60f;
+        const float FrameTime = 1f / 60f;
         public static readonly List<string> Services = new List<string>();
         internal static readonly List<GameObject> Objects = new List<GameObject>();
         static readonly List<Routine> routines = new List<Routine>();
@@ -290,10 +290,10 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time { get; internal set; }
+        internal static float time;
         public static float deltaTime { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
-        public static int frameCount { get; internal set; }
+        internal static int frameCount;
         public static float timeScale = 1f;
     }
 
@@ -312,7 +312,7 @@ namespace UnityEngine
 
     public enum SystemLanguage { English, Japanese }
 
-    public enum RuntimePlatform { LinuxPlayer, LinuxEditor, WindowsPlayer, WindowsEditor, OSXPlayer, OSXEditor, Android, IPhonePlayer }
+    public enum RuntimePlatform { LinuxPlayer, WindowsPlayer, OSXPlayer, Android, IPhonePlayer }
 
     public static class Application
     {
@@ -323,7 +323,7 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
-        public static void LogException(Exception e) => Console.WriteLine("Exception: " + e);
+        internal static void LogException(Exception e) => Console.WriteLine("Exception: " + e);
     }
 
     public static class Random
@@ -496,15 +496,16 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1f;
         public bool loop;
-        public bool isPlaying { get; private set; }
 
         public void Play()
         {
-            isPlaying = true;
             Engine.Record("sound: play " + clip?.name + (loop ? " (loop)" : "") + " at volume " + volume);
         }
 
-        public void Stop() => isPlaying = false;
+        public void Stop()
+        {
+            if (clip != null) Engine.Record("sound: stop " + clip.name);
+        }
 
         public void PlayOneShot(AudioClip clip, float volumeScale) =>
             Engine.Record("sound: " + clip?.name + " at volume " + volume * volumeScale);
