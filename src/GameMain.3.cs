@@ -235,8 +235,8 @@ public partial class GameMain : MonoBehaviour {
 
 	//----------------------------------------Analytics Save voidStart------
 	void OnDestroy(){
-		// The save runs on both destroy and quit, so when a quit also destroys this object, the
-		// same values can be sent twice.
+		// The save runs on both destroy and quit; AnalyticsSave_Flag sends the values only once
+		// when a quit also destroys this object.
 		AnalyticsSave ();
 	}
 
@@ -251,6 +251,8 @@ public partial class GameMain : MonoBehaviour {
 	/// or 1 through Convert.ToInt32, and the button arrays are sent as they are.
 	/// </summary>
 	void AnalyticsSave(){
+		if (AnalyticsSave_Flag) { return; }
+		AnalyticsSave_Flag = true;
 		Analytics.CustomEvent("GameMain", new Dictionary<string,object> {
 			{ "Prog_Item_ChessKnight_Flag", System.Convert.ToInt32(Prog_Item_ChessKnight_Flag) },
 		});

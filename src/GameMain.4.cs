@@ -75,11 +75,12 @@ public partial class GameMain : MonoBehaviour
                                 Debug.Log("実行：" + aObj.name);
                             }
 
-                            // While a description is open, every tap ends here. Only a target
-                            // named DescriptionEnd closes it, and nothing else in the switch runs.
+                            // While a description is open, every tap ends here. Only a tap on
+                            // DescriptionEnd closes it, whether it is the target or the overlay
+                            // skipped above, and nothing else in the switch runs.
                             if (DescriptionFlag)
                             {
-                                if (aObj.name == "DescriptionEnd")
+                                if (aObj.name == "DescriptionEnd" || colliderArr[0].name == "DescriptionEnd")
                                 {
                                     DescriptionEnd = true;      //タップされた処理
                                     DescriptionFlag = false;        //説明表示チュウ

@@ -190,6 +190,7 @@ public partial class GameMain : MonoBehaviour
 
         Prog_Item_Key_Flag = true;
         Dis_ItemGet(4);
+        DateSave();
         InputWait_Flag = false;
         yield break;
     }

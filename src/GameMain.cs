@@ -65,7 +65,7 @@ public partial class GameMain : MonoBehaviour
 
     //--------------------------------------------入力・広告・演出
     bool InputWait_Flag, DescriptionFlag, OPEnd_Flag, FlickFlag, DateLoad_Flag;
-    bool NotInputAd_Flag, NotInputAd_TimeInputFlag;
+    bool NotInputAd_Flag, NotInputAd_TimeInputFlag, AnalyticsSave_Flag;
     float NotInputAd_OnTime, AdWaitTime;
     float OnTouchStart_x, OnTouchStart_y;
     Vector3 aTapPoint;

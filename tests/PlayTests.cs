@@ -246,6 +246,8 @@ public class PlayTests : GameTest
         Assert.True(Shown("24_zoom20_2_DartsBoxOpen"));
         Assert.True(Shown("02_base2_2_DartsBoxOpen"));
         Assert.True(Shown("itemget4"));
+        Assert.True(Saved("Prog_Gimmic_DartsBox_701Clear_Flag"));
+        Assert.True(Saved("Prog_Item_Key_Flag"));
         Tap("BottomScreen", "move_view_26");
         Assert.Equal(new[] { 24 }, ActiveViews());
     }
