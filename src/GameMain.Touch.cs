@@ -85,7 +85,7 @@ public partial class GameMain : MonoBehaviour
                                     DescriptionEnd = true;      //タップされた処理
                                     DescriptionFlag = false;        //説明表示チュウ
                                     DescriptionObj.SetActive(false);
-                                    SoundManager.Instance.PlaySE(0);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                 }
                                 // This early return also skips the FirstItemGet_Flag reset at the
                                 // end of the method, so that flag survives taps made while a
@@ -100,7 +100,7 @@ public partial class GameMain : MonoBehaviour
                                 // view 0, and arm the idle-ad timer from now on.
                                 case "Opening_jp":
                                     OPObj.SetActive(false);
-                                    SoundManager.Instance.PlaySE(0);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     DescriptionEnd = true;
                                     // Only Views[0] is switched on here. Other views are left as
                                     // they are.
@@ -113,7 +113,7 @@ public partial class GameMain : MonoBehaviour
 
                                 case "Opening_us":
                                     OPObj.SetActive(false);
-                                    SoundManager.Instance.PlaySE(0);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     DescriptionEnd = true;
                                     Views[0].SetActive(true);
                                     OPEnd_Flag = true;
@@ -180,7 +180,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(1);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_2":
@@ -188,7 +188,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(2);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_3":
@@ -196,7 +196,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(3);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_4":
@@ -204,7 +204,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(4);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_5":
@@ -212,7 +212,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(5);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 // Views 6 and 7 can only be entered before the chess puzzle is
@@ -224,11 +224,11 @@ public partial class GameMain : MonoBehaviour
                                         ViewReturn = ViewSpot;   //移動前のビューを記憶
                                         Change_ViewSpot(6);
                                         DescriptionEnd = true;
-                                        SoundManager.Instance.PlaySE(5);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -239,11 +239,11 @@ public partial class GameMain : MonoBehaviour
                                         ViewReturn = ViewSpot;   //移動前のビューを記憶
                                         Change_ViewSpot(7);
                                         DescriptionEnd = true;
-                                        SoundManager.Instance.PlaySE(5);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -256,11 +256,11 @@ public partial class GameMain : MonoBehaviour
                                         ViewReturn = ViewSpot;   //移動前のビューを記憶
                                         Change_ViewSpot(8);
                                         DescriptionEnd = true;
-                                        SoundManager.Instance.PlaySE(5);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -269,7 +269,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(9);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     // Entering view 9 also turns on the other-app button. No case
                                     // in this method turns it off again.
                                     Obj_OtherAppGameMain_Button.SetActive(true);
@@ -280,7 +280,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(10);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
 
                                     break;
 
@@ -292,7 +292,7 @@ public partial class GameMain : MonoBehaviour
                                     // numbers.
                                     Change_ViewSpot(_11_VIEW_ZOOM7);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_12":
@@ -300,7 +300,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_12_VIEW_ZOOM8);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_13":
@@ -310,7 +310,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_13_VIEW_ZOOM9);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_14":
@@ -322,11 +322,11 @@ public partial class GameMain : MonoBehaviour
                                         ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                         Change_ViewSpot(_14_VIEW_ZOOM10);
                                         DescriptionEnd = true;
-                                        SoundManager.Instance.PlaySE(5);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -335,7 +335,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_15_VIEW_ZOOM11);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_16":
@@ -343,7 +343,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_16_VIEW_ZOOM12);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_17":
@@ -351,7 +351,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_17_VIEW_ZOOM13);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_18":
@@ -359,7 +359,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_18_VIEW_ZOOM14);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_19":
@@ -367,7 +367,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_19_VIEW_ZOOM15);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_20":
@@ -375,7 +375,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_20_VIEW_ZOOM16);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_21":
@@ -383,7 +383,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_21_VIEW_ZOOM17);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_22":
@@ -391,7 +391,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_22_VIEW_ZOOM18);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_23":
@@ -399,7 +399,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_23_VIEW_ZOOM19);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_24":
@@ -407,7 +407,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_24_VIEW_ZOOM20);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_25":
@@ -415,7 +415,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_25_VIEW_ZOOM21);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_26":
@@ -427,11 +427,11 @@ public partial class GameMain : MonoBehaviour
                                         ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                         Change_ViewSpot(_26_VIEW_ZOOM22);
                                         DescriptionEnd = true;
-                                        SoundManager.Instance.PlaySE(5);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -440,7 +440,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_27_VIEW_ZOOM23);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_28":
@@ -448,7 +448,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_28_VIEW_ZOOM24);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_29":
@@ -456,7 +456,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(29);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_30":
@@ -464,21 +464,21 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(30);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
                                 case "move_view_31":
                                     Change_ViewSpotInit();
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_31_VIEW_ZOOM27);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
                                 case "move_view_32":
                                     Change_ViewSpotInit();
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_32_VIEW_ZOOM28);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_33":
@@ -486,7 +486,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_33_VIEW_ZOOM29);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_34":
@@ -494,7 +494,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_34_VIEW_ZOOM30);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_35":
@@ -502,7 +502,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_35_VIEW_ZOOM31);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_36":
@@ -510,7 +510,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_36_VIEW_ZOOM32);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_37":
@@ -522,11 +522,11 @@ public partial class GameMain : MonoBehaviour
                                         ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                         Change_ViewSpot(_37_VIEW_ZOOM33);
                                         DescriptionEnd = true;
-                                        SoundManager.Instance.PlaySE(5);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -535,7 +535,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_38_VIEW_ZOOM34);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_39":
@@ -543,7 +543,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(_39_VIEW_ZOOM35);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "move_view_40":
@@ -554,11 +554,11 @@ public partial class GameMain : MonoBehaviour
                                         ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                         Change_ViewSpot(_40_VIEW_ZOOM36);
                                         DescriptionEnd = true;
-                                        SoundManager.Instance.PlaySE(5);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -590,7 +590,7 @@ public partial class GameMain : MonoBehaviour
                                         ViewReturn2 = ViewSpot;   //移動前のビューを記憶
                                         Change_ViewSpot(_41_VIEW_ZOOM37);
                                         DescriptionEnd = true;
-                                        SoundManager.Instance.PlaySE(5);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     }
                                     else
                                     {
@@ -603,7 +603,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(42);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 // The four base views 0 to 3 form a ring. Left and right step one
@@ -614,7 +614,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(3);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "RBtn_view_0":
@@ -622,7 +622,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(1);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "LBtn_view_1":
@@ -630,7 +630,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(0);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "RBtn_view_1":
@@ -638,7 +638,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(2);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "LBtn_view_2":
@@ -646,7 +646,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(1);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "RBtn_view_2":
@@ -654,7 +654,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(3);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "LBtn_view_3":
@@ -662,7 +662,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(2);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 case "RBtn_view_3":
@@ -671,7 +671,7 @@ public partial class GameMain : MonoBehaviour
                                     ViewReturn = ViewSpot;   //移動前のビューを記憶
                                     Change_ViewSpot(0);
                                     DescriptionEnd = true;
-                                    SoundManager.Instance.PlaySE(5);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
                                     break;
 
                                 //戻るやつは中身同じで大量なので！ビューの切り替え（複数処理のやつ）で活躍してもらいます
@@ -965,7 +965,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                         else
                                         {
-                                            SoundManager.Instance.PlaySE(0);
+                                            SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                         }
                                     }
                                     break;
@@ -981,7 +981,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                         else
                                         {
-                                            SoundManager.Instance.PlaySE(0);
+                                            SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                         }
                                     }
                                     break;
@@ -997,7 +997,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                         else
                                         {
-                                            SoundManager.Instance.PlaySE(0);
+                                            SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                         }
                                     }
                                     break;
@@ -1036,7 +1036,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                         else
                                         {
-                                            SoundManager.Instance.PlaySE(0);
+                                            SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                         }
 
 
@@ -1054,7 +1054,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                         else
                                         {
-                                            SoundManager.Instance.PlaySE(0);
+                                            SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                         }
                                     }
                                     break;
@@ -1206,13 +1206,13 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_GlobeTurn_Flag = true;
                                         Obj_21_zoom17_2.GetComponent<Renderer>().enabled = true;
-                                        SoundManager.Instance.PlaySE(12);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._12_GLOBE_TURN);
                                     }
                                     else
                                     {
                                         Prog_Gimmic_GlobeTurn_Flag = false;
                                         Obj_21_zoom17_2.GetComponent<Renderer>().enabled = false;
-                                        SoundManager.Instance.PlaySE(12);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._12_GLOBE_TURN);
                                         //地球はんたーん☆
                                     }
                                     break;
@@ -1375,7 +1375,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1404,7 +1404,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1433,7 +1433,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1462,7 +1462,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1491,7 +1491,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1520,7 +1520,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1549,7 +1549,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1578,7 +1578,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1607,7 +1607,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1636,7 +1636,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1656,7 +1656,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1905,7 +1905,7 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     else
                                     {
-                                        SoundManager.Instance.PlaySE(0);
+                                        SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     }
                                     break;
 
@@ -1937,10 +1937,10 @@ public partial class GameMain : MonoBehaviour
                                             }
                                         }
                                         else
-                                        { SoundManager.Instance.PlaySE(0); }
+                                        { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     }
                                     else
-                                    { SoundManager.Instance.PlaySE(0); }
+                                    { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     break;
 
                                 case "26_Number_1":
@@ -1963,10 +1963,10 @@ public partial class GameMain : MonoBehaviour
                                                 StartCoroutine("DartsBox701Open");
                                             }
                                         }
-                                        else { SoundManager.Instance.PlaySE(0); }
+                                        else { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     }
                                     else
-                                    { SoundManager.Instance.PlaySE(0); }
+                                    { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     break;
 
                                 case "26_Number_2":
@@ -1989,10 +1989,10 @@ public partial class GameMain : MonoBehaviour
                                                 StartCoroutine("DartsBox701Open");
                                             }
                                         }
-                                        else { SoundManager.Instance.PlaySE(0); }
+                                        else { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     }
                                     else
-                                    { SoundManager.Instance.PlaySE(0); }
+                                    { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     break;
 
                                 case "26_Number_3":
@@ -2015,10 +2015,10 @@ public partial class GameMain : MonoBehaviour
                                                 StartCoroutine("DartsBox701Open");
                                             }
                                         }
-                                        else { SoundManager.Instance.PlaySE(0); }
+                                        else { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     }
                                     else
-                                    { SoundManager.Instance.PlaySE(0); }
+                                    { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     break;
 
                                 case "41_Number_0":
@@ -2042,7 +2042,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                     }
                                     else
-                                    { SoundManager.Instance.PlaySE(0); }
+                                    { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     break;
 
                                 case "41_Number_1":
@@ -2060,7 +2060,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                     }
                                     else
-                                    { SoundManager.Instance.PlaySE(0); }
+                                    { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     break;
 
                                 case "41_Number_2":
@@ -2078,7 +2078,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                     }
                                     else
-                                    { SoundManager.Instance.PlaySE(0); }
+                                    { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     break;
 
                                 case "41_Number_3":
@@ -2096,7 +2096,7 @@ public partial class GameMain : MonoBehaviour
                                         }
                                     }
                                     else
-                                    { SoundManager.Instance.PlaySE(0); }
+                                    { SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01); }
                                     break;
 
                                 default:
@@ -2228,14 +2228,14 @@ public partial class GameMain : MonoBehaviour
                                     }
                                     // Sound 0 plays for every tap that reaches the default case,
                                     // chess taps included, on top of any piece sound.
-                                    SoundManager.Instance.PlaySE(0);
+                                    SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                     break;
                                     #endregion
                             }
                         }
                         else if (!DescriptionFlag)    //アイテムウインドウが表示中＋説明表示中じゃない
                         {
-                            SoundManager.Instance.PlaySE(0);
+                            SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                         }
                     }
 
@@ -2283,7 +2283,7 @@ public partial class GameMain : MonoBehaviour
                                             if (colliderArr[i].name == "itemget" + k)
                                             {
                                                 BasePushHit = true;
-                                                SoundManager.Instance.PlaySE(0);
+                                                SoundManager.Instance.PlaySE(SoundManager.SE_ID._0_OPEN_01);
                                                 Debug.Log("なにもない:" + colliderArr[i].name + "　だびでああ:" + k);
                                                 break;
                                             }

@@ -21,7 +21,7 @@ public partial class GameMain : MonoBehaviour
     {
         InputWait_Flag = true;
 
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._19_VIEW_ZOOM15);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._19_OPINIONPAPER_IN);
         //ジャンプSE
 
         Obj_06_zoom2_2_OpinionPaperIn.GetComponent<Renderer>().enabled = true;
@@ -60,7 +60,7 @@ public partial class GameMain : MonoBehaviour
     {
         InputWait_Flag = true;
 
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._11_VIEW_ZOOM7);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._11_TROPHYBOX_OPEN);
         //ジャンプSE
 
         yield return new WaitForSeconds(0.5f);
@@ -90,7 +90,7 @@ public partial class GameMain : MonoBehaviour
     {
         InputWait_Flag = true;
 
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._15_VIEW_ZOOM11);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._15_GLOBEBOX_OPEN);
         //ジャンプSE
 
         yield return new WaitForSeconds(0.65f);
@@ -122,7 +122,7 @@ public partial class GameMain : MonoBehaviour
     {
         InputWait_Flag = true;
 
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._16_VIEW_ZOOM12);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._16_SOFABOX_OPEN);
         //ジャンプSE
 
         yield return new WaitForSeconds(0.7f);
@@ -144,7 +144,7 @@ public partial class GameMain : MonoBehaviour
     {
         InputWait_Flag = true;
 
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._21_VIEW_ZOOM17);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._21_PCBOX_OPEN);
         //ジャンプSE
 
         yield return new WaitForSeconds(0.5f);
@@ -173,7 +173,7 @@ public partial class GameMain : MonoBehaviour
     {
         InputWait_Flag = true;
 
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._22_VIEW_ZOOM18);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._22_DARTSBOX_OPEN);
         //ジャンプSE
 
         yield return new WaitForSeconds(0.55f);
@@ -204,7 +204,7 @@ public partial class GameMain : MonoBehaviour
         InputWait_Flag = true;
         Prog_Gimmic_DoorOpen1_Flag = true;
 
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._31_VIEW_ZOOM27);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._31_DOOR1_OPEN);
         //ジャンプSE
 
         yield return new WaitForSeconds(1.15f);
@@ -236,7 +236,7 @@ public partial class GameMain : MonoBehaviour
         InputWait_Flag = true;
         Prog_Gimmic_DoorOpen2_Flag = true;
 
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._32_VIEW_ZOOM28);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._32_DOOR2_OPEN);
         //ジャンプSE
 
         yield return new WaitForSeconds(1.15f);
@@ -282,7 +282,7 @@ public partial class GameMain : MonoBehaviour
                 ///回した姿をオフにし、通常の姿を表示させる。
                 Obj_21_zoom17_2.GetComponent<Renderer>().enabled = false;
                 // The sound plays only when a turned globe is actually set back.
-                SoundManager.Instance.PlaySE(SoundManager.SE_ID._12_VIEW_ZOOM8);
+                SoundManager.Instance.PlaySE(SoundManager.SE_ID._12_GLOBE_TURN);
             }
         }
 
@@ -557,7 +557,7 @@ public partial class GameMain : MonoBehaviour
             ViewReturn = (int)Views_ListUp.NOP;
         }
         Change_ViewSpot(ViewSpot);
-        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_ZOOM1);
+        SoundManager.Instance.PlaySE(SoundManager.SE_ID._5_VIEW_CHANGE);
     }
 
     /// <summary>
