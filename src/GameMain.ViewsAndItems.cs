@@ -272,7 +272,7 @@ public partial class GameMain : MonoBehaviour
             Debug.Log("UnityAdsボタン非活性化");
         }
         ///現在の視点が地球儀の視点の場合
-        if(ViewSpot == (int)Views_ListUp.VIEW_ZOOM17)
+        if(ViewSpot == _21_VIEW_ZOOM17)
         {
             ///地球儀を回した後だった場合
             if (Prog_Gimmic_GlobeTurn_Flag == true)
@@ -287,7 +287,7 @@ public partial class GameMain : MonoBehaviour
         }
 
         ///Chess視点だった時に残りに答えがあって地球に戻っても答えがちゃんと消えるようにするやつ
-        if (ViewSpot == (int)Views_ListUp.VIEW_ZOOM32 && Prog_Gimmic_Chess_Clear_Flag == false)
+        if (ViewSpot == _36_VIEW_ZOOM32 && Prog_Gimmic_Chess_Clear_Flag == false)
         {
             ///置いてあるのを全部消したかフラグ
             bool Allclear = false;
@@ -687,7 +687,7 @@ public partial class GameMain : MonoBehaviour
         ItemGets[IG_Flag].GetComponent<Transform>().localScale = new Vector3(1f, 1f, 1f);
         
         ///拡大中のアイテムだけを最前面にする.
-        ItemGets[IG_Flag].GetComponent<Renderer>().sortingOrder = (int)Views_ListUp.VIEW_ZOOM14;
+        ItemGets[IG_Flag].GetComponent<Renderer>().sortingOrder = 18;
     }
 
     /// <summary>
@@ -722,7 +722,7 @@ public partial class GameMain : MonoBehaviour
         ItemGets[IG_Flag].GetComponent<Transform>().localScale = Odd_ItemGets_Scale;
 
         ///拡大していたアイテムの表示順を戻す
-        ItemGets[IG_Flag].GetComponent<Renderer>().sortingOrder = (int)Views_ListUp.VIEW_ZOOM36;
+        ItemGets[IG_Flag].GetComponent<Renderer>().sortingOrder = 40;
 
         ///ゲットしているアイテムα値を下げてすべて暗転させてから
         for (int i = 0; i < 5; i++)

@@ -14,9 +14,9 @@ public partial class GameMain : MonoBehaviour
     public float OnTouchrange_play;
 
     //--------------------------------------------視点
-    // VIEW_SIDEn is base view n (0 to 3) and VIEW_ZOOMk is view k + 4. NOP, outside 0 to 42, marks
-    // an empty return slot.
-    enum Views_ListUp { VIEW_SIDE0 = 0, VIEW_ZOOM14 = 18, VIEW_ZOOM17 = 21, VIEW_ZOOM32 = 36, VIEW_ZOOM36 = 40, NOP = -1 }
+    // VIEW_SIDE0 is base view 0 and _N_VIEW_ZOOMk is view N, zoom k (N = k + 4). NOP, outside 0 to
+    // 42, marks an empty return slot.
+    enum Views_ListUp { VIEW_SIDE0 = 0, NOP = -1 }
     const int _11_VIEW_ZOOM7 = 11, _12_VIEW_ZOOM8 = 12, _13_VIEW_ZOOM9 = 13, _14_VIEW_ZOOM10 = 14,
         _15_VIEW_ZOOM11 = 15, _16_VIEW_ZOOM12 = 16, _17_VIEW_ZOOM13 = 17, _18_VIEW_ZOOM14 = 18,
         _19_VIEW_ZOOM15 = 19, _20_VIEW_ZOOM16 = 20, _21_VIEW_ZOOM17 = 21, _22_VIEW_ZOOM18 = 22,
