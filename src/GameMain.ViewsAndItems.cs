@@ -34,20 +34,20 @@ public partial class GameMain : MonoBehaviour
         // Item 1 is used up here, so its owned flag is cleared and the selection is emptied.
         // Dis_ItemGet(3) below then selects the new item.
         ItemSelect_Flag = -1;
-        ///วางความคิดเห็นเข้าไปซ่อนไว้
+        ///意見書を箱に入れて隠す
         Obj_06_zoom2_2_OpinionPaperIn.GetComponent<Renderer>().enabled = false;//前
         ///点滅状態解除(ビームもなかにたたむ)
         SoundManager.Instance.PlaySE(9);
-        ///เสียง
+        ///効果音
         yield return new WaitForSeconds(0.25f);
         ///待機
         SoundManager.Instance.PlaySE(8);
-        ///เสียง
+        ///効果音
         yield return new WaitForSeconds(0.6f);
         ///待機
-        ///แสดง box ตอนเปิดป้ายความคิดเข้าไป
+        ///意見書を入れた箱を開いた絵にする
         Obj_06_zoom2_2_OpinionBoxOpen.GetComponent<Renderer>().enabled = true;//前
-        ///แสดง box เก้าอี้เปิดป้ายความคิดเข้าไป
+        ///ベース視点のクマの箱も開いた絵にする
         Obj_00_base0_2_BearBoxOpen.GetComponent<Renderer>().enabled = true;//前
         Dis_ItemGet(3);
         Prog_Item_Choke_Flag = true;
@@ -471,7 +471,7 @@ public partial class GameMain : MonoBehaviour
         Dis_ItemSelect(ItemNumber);
         ///指定した引数のIG_flagを渡して、アイテム切り替え処理に入る。
         SoundManager.Instance.PlaySE(SoundManager.SE_ID._3_ITEM_GET);
-        ///تشغيل
+        ///ゲットSEを鳴らす
     }
 
     /// <summary>
