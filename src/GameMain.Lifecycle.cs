@@ -18,17 +18,17 @@ public partial class GameMain : MonoBehaviour {
 		if (pauseStatus) {
 			// The running total is sent, not just a one-off hit, so every event carries how many
 			// times the player has left the app so far.
-			SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackGo += 1;
+			AnalyticsManager.Instance.AnGameMain_BackGo += 1;
 			Analytics.CustomEvent ("GameMain", new Dictionary<string, object> {
-				{ "AnGameMain_BackGo", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackGo },
+				{ "AnGameMain_BackGo", AnalyticsManager.Instance.AnGameMain_BackGo },
 			});
 
 			Debug.Log ("バックグランドに移行したよ");
 
 		} else {
-			SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrun += 1;
+			AnalyticsManager.Instance.AnGameMain_BackRetrun += 1;
 			Analytics.CustomEvent("GameMain", new Dictionary<string,object> {
-				{ "AnGameMain_BackRetrun", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrun },
+				{ "AnGameMain_BackRetrun", AnalyticsManager.Instance.AnGameMain_BackRetrun },
 			});
 
 			Debug.Log ("バックグランドから復帰したよ");
@@ -48,15 +48,15 @@ public partial class GameMain : MonoBehaviour {
 						// This lookup relies on an AdMob manager object created as a prefab clone
 						// with this exact name existing in the scene when the app resumes.
 						GameObject.Find ("AdMobManager(Clone)").GetComponent<AdMobManager> ().displayInterstitial ();
-						SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrunAd += 1;
+						AnalyticsManager.Instance.AnGameMain_BackRetrunAd += 1;
 						Analytics.CustomEvent("GameMain", new Dictionary<string,object> {
-							{ "AnGameMain_BackRetrunAd", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrunAd },
+							{ "AnGameMain_BackRetrunAd", AnalyticsManager.Instance.AnGameMain_BackRetrunAd },
 						});
 					} else if (Application.platform == RuntimePlatform.IPhonePlayer) {
 						GameObject.Find ("AdMobManager(Clone)").GetComponent<AdMobManager> ().displayInterstitial ();
-						SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrunAd += 1;
+						AnalyticsManager.Instance.AnGameMain_BackRetrunAd += 1;
 						Analytics.CustomEvent("GameMain", new Dictionary<string,object> {
-							{ "AnGameMain_BackRetrunAd", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrunAd },
+							{ "AnGameMain_BackRetrunAd", AnalyticsManager.Instance.AnGameMain_BackRetrunAd },
 						});
 					} else {
 						// Platforms other than Android and iOS, such as the editor, only log here,
@@ -67,15 +67,15 @@ public partial class GameMain : MonoBehaviour {
 					//----------------------------------Admob広告を実行
 					if (Application.platform == RuntimePlatform.Android) {
 						GameObject.Find ("AdMobManager(Clone)").GetComponent<AdMobManager> ().displayInterstitial ();
-						SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrunAd += 1;
+						AnalyticsManager.Instance.AnGameMain_BackRetrunAd += 1;
 						Analytics.CustomEvent("GameMain", new Dictionary<string,object> {
-							{ "AnGameMain_BackRetrunAd", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrunAd },
+							{ "AnGameMain_BackRetrunAd", AnalyticsManager.Instance.AnGameMain_BackRetrunAd },
 						});
 					} else if (Application.platform == RuntimePlatform.IPhonePlayer) {
 						GameObject.Find ("AdMobManager(Clone)").GetComponent<AdMobManager> ().displayInterstitial ();
-						SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrunAd += 1;
+						AnalyticsManager.Instance.AnGameMain_BackRetrunAd += 1;
 						Analytics.CustomEvent("GameMain", new Dictionary<string,object> {
-							{ "AnGameMain_BackRetrunAd", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_BackRetrunAd },
+							{ "AnGameMain_BackRetrunAd", AnalyticsManager.Instance.AnGameMain_BackRetrunAd },
 						});
 					} else {
 						Debug.Log ("インタースティシャル広告実行タイミング");
@@ -125,9 +125,9 @@ public partial class GameMain : MonoBehaviour {
 				if (Application.platform == RuntimePlatform.Android) {
 					GameObject.Find ("AdMobManager(Clone)").GetComponent<AdMobManager> ().displayInterstitial ();
 					//---------解析用
-					SingletonMonoBehaviour<AnalyticsManager>.Instance.AnAdmob_NotInput += 1;
+					AnalyticsManager.Instance.AnAdmob_NotInput += 1;
 					Analytics.CustomEvent("Ad", new Dictionary<string,object> {
-						{ "AnAdmob_NotInput", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnAdmob_NotInput },
+						{ "AnAdmob_NotInput", AnalyticsManager.Instance.AnAdmob_NotInput },
 					});
 					//---------解析用
 					NotInputAd_TimeInputFlag = false;
@@ -137,9 +137,9 @@ public partial class GameMain : MonoBehaviour {
 				} else if (Application.platform == RuntimePlatform.IPhonePlayer) {
 					GameObject.Find ("AdMobManager(Clone)").GetComponent<AdMobManager> ().displayInterstitial ();
 					//---------解析用
-					SingletonMonoBehaviour<AnalyticsManager>.Instance.AnAdmob_NotInput += 1;
+					AnalyticsManager.Instance.AnAdmob_NotInput += 1;
 					Analytics.CustomEvent("Ad", new Dictionary<string,object> {
-						{ "AnAdmob_NotInput", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnAdmob_NotInput },
+						{ "AnAdmob_NotInput", AnalyticsManager.Instance.AnAdmob_NotInput },
 					});
 					//---------解析用
 					NotInputAd_TimeInputFlag = false;
@@ -196,7 +196,7 @@ public partial class GameMain : MonoBehaviour {
 		}
 
 		//--------------------------以下横画面を意図的に作る
-		float screen_rate = (float)Screen.height / (float)Screen.width;
+		float screen_rate = (float)Screen.height / Screen.width;
 		// The camera keeps the ratio of cam_width to cam_height and fills the rest of the screen
 		// with bars.
 		float target_rate = cam_height / cam_width;

@@ -37,10 +37,8 @@ public partial class GameMain : MonoBehaviour {
 
         ClickEffect = GameObject.Find("ClickEffect");
         ReturnBtnEffect = GameObject.Find("ReturnBtnEffect");
-        // GetComponent<Transform>().gameObject resolves to the same object that Find returned. The
-        // frame is located while active and then switched off.
-        GameObject ADFrame = GameObject.Find("ADFrame").GetComponent<Transform>().gameObject;
-        ADFrame.SetActive(false);
+        // The frame is located while active and then switched off.
+        GameObject.Find("ADFrame").SetActive(false);
 
 
 
@@ -515,11 +513,9 @@ public partial class GameMain : MonoBehaviour {
         OPObj = GameObject.Find("Opening");//OP
         // The language name becomes the parameter key, with a constant value of 1. A Japanese
         // device sends the event "Language" with the single pair {"Japanese": 1}.
-        var eventName = "Language";
-
         var param = new Dictionary<string, object>();
         param.Add(systemLanguage, 1);
-        Analytics.CustomEvent(eventName, param);
+        Analytics.CustomEvent("Language", param);
 
 
 
@@ -527,10 +523,10 @@ public partial class GameMain : MonoBehaviour {
         // back to the English pair, Description_en and Opening_us. Only one opening stays active.
         if( systemLanguage == "Japanese" ){
             DescriptionObj = GameObject.Find("Description");
-            GameObject.Find("Opening_us").GetComponent<Transform>().gameObject.SetActive(false);
+            GameObject.Find("Opening_us").SetActive(false);
         }else{
             DescriptionObj = GameObject.Find("Description_en");
-            GameObject.Find("Opening_jp").GetComponent<Transform>().gameObject.SetActive(false);
+            GameObject.Find("Opening_jp").SetActive(false);
         }
 
         // -1 lies outside the slot indices 0 to 4 used above.

@@ -31,8 +31,7 @@ public partial class GameMain : MonoBehaviour
             bool DescriptionEnd = false;
             //最後にタッチした場所とタッチした場所がTouchrangeの範囲内だった時
 
-            string str = string.Format("OnTouchEnd X={0} Y={1}", Input.mousePosition.x, Input.mousePosition.y);
-            Debug.Log(str);
+            Debug.Log(string.Format("OnTouchEnd X={0} Y={1}", Input.mousePosition.x, Input.mousePosition.y));
 
             {
                 // The start point was just copied from this frame's position, so the four range
@@ -64,14 +63,14 @@ public partial class GameMain : MonoBehaviour
                             //今の説明が展開中ならほかの操作を受け付けない
                             if (colliderArr.Length >= 2 && (colliderArr[0].name == "BottomScreen" || colliderArr[0].name == "DescriptionEnd"))
                             {
-                                aObj = colliderArr[1].transform.gameObject;
+                                aObj = colliderArr[1].gameObject;
                                 Debug.Log("実行：" + aObj.name);
                             }
                             else
                             {
                                 // With a single hit, or when the first hit is not one of the two
                                 // overlays, the first collider is the target.
-                                aObj = colliderArr[0].transform.gameObject;
+                                aObj = colliderArr[0].gameObject;
                                 Debug.Log("実行：" + aObj.name);
                             }
 
@@ -104,7 +103,7 @@ public partial class GameMain : MonoBehaviour
                                     DescriptionEnd = true;
                                     // Only Views[0] is switched on here. Other views are left as
                                     // they are.
-                                    Views[0].GetComponent<Transform>().gameObject.SetActive(true);
+                                    Views[0].SetActive(true);
                                     // OPEnd_Flag makes the top of this method keep NotInputAd_Flag
                                     // set on every later call.
                                     OPEnd_Flag = true;
@@ -123,8 +122,8 @@ public partial class GameMain : MonoBehaviour
                                 // The options counter is kept on the analytics singleton and the
                                 // running total is sent with each event, not just an increment.
                                 case "icon_options":
-                                    SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_Options++;
-                                    Analytics.CustomEvent("GameMain", new Dictionary<string, object> { { "AnGameMain_Options", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_Options } });
+                                    AnalyticsManager.Instance.AnGameMain_Options++;
+                                    Analytics.CustomEvent("GameMain", new Dictionary<string, object> { { "AnGameMain_Options", AnalyticsManager.Instance.AnGameMain_Options } });
                                     DescriptionEnd = true;
                                     // The pause flag is set first, and then Pause.Update is called
                                     // directly so it reads the new flag in this same frame instead
@@ -1011,14 +1010,14 @@ public partial class GameMain : MonoBehaviour
                                     if (Application.platform == RuntimePlatform.Android)
                                     {
                                         GameObject.Find("AdMobManager(Clone)").GetComponent<AdMobManager>().displayInterstitial();
-                                        SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_MovieAD++;
-                                        Analytics.CustomEvent("GameMain", new Dictionary<string, object> { { "AnGameMain_MovieAD", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_MovieAD } });
+                                        AnalyticsManager.Instance.AnGameMain_MovieAD++;
+                                        Analytics.CustomEvent("GameMain", new Dictionary<string, object> { { "AnGameMain_MovieAD", AnalyticsManager.Instance.AnGameMain_MovieAD } });
                                     }
                                     else if (Application.platform == RuntimePlatform.IPhonePlayer)
                                     {
                                         GameObject.Find("AdMobManager(Clone)").GetComponent<AdMobManager>().displayInterstitial();
-                                        SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_MovieAD++;
-                                        Analytics.CustomEvent("GameMain", new Dictionary<string, object> { { "AnGameMain_MovieAD", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_MovieAD } });
+                                        AnalyticsManager.Instance.AnGameMain_MovieAD++;
+                                        Analytics.CustomEvent("GameMain", new Dictionary<string, object> { { "AnGameMain_MovieAD", AnalyticsManager.Instance.AnGameMain_MovieAD } });
                                     }
                                     else
                                     {
@@ -2151,7 +2150,7 @@ public partial class GameMain : MonoBehaviour
                                                     // that has no case.
                                                     Prog_Gimmic_ChessPut_Flag[i] = 0;
                                                     Prog_Gimmic_ChessOrder_Flag--;
-                                                    aObj.GetComponent<Roll_Number>().SetNumber(0); ;
+                                                    aObj.GetComponent<Roll_Number>().SetNumber(0);
                                                 }
                                                 else if (ItemSelect_Flag == 0)
                                                 {

@@ -517,7 +517,7 @@ public partial class GameMain : MonoBehaviour
     private void ViewSwitching_Touch(string S)
     {
         // "Bottom" jumps straight to VIEW_SIDE0. Any other string only checks ViewReturn.
-        if (S.ToString() == "Bottom")
+        if (S == "Bottom")
         {
             Debug.Log("aaa");
             ViewSpot = (int)Views_ListUp.VIEW_SIDE0;
