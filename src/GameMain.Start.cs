@@ -497,16 +497,16 @@ public partial class GameMain : MonoBehaviour {
             Debug.Log( "view_" + i.ToString() );
         }
 
-        // A load request from StartOptions can only turn DateLoad_Flag on. If the flag is already
+        // A load request from StartOptions can only turn DataLoad_Flag on. If the flag is already
         // true from elsewhere, a load still happens even when LoadGameFlag is false.
         if(UIObj.GetComponent<StartOptions>().LoadGameFlag){
-            DateLoad_Flag=true;
+            DataLoad_Flag=true;
         }
 
-        // DateLoad runs after the items and views have been reset to their defaults. Saved state
+        // DataLoad runs after the items and views have been reset to their defaults. Saved state
         // therefore overwrites the defaults and is not overwritten by them.
-        if(DateLoad_Flag){
-            DateLoad();   
+        if(DataLoad_Flag){
+            DataLoad();   
         }
 
 

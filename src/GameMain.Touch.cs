@@ -960,7 +960,7 @@ public partial class GameMain : MonoBehaviour
                                             // Progress is saved right after the flag changes, so
                                             // the pickup is kept even if the game closes during
                                             // the get display.
-                                            DateSave();
+                                            DataSave();
                                         }
                                         else
                                         {
@@ -976,7 +976,7 @@ public partial class GameMain : MonoBehaviour
                                             Prog_Item_OpinionPaper_Flag = true;
                                             Obj_35_zoom31_2_OpinionPaperNot.GetComponent<Renderer>().enabled = true;
                                             Dis_ItemGet(1);
-                                            DateSave();
+                                            DataSave();
                                         }
                                         else
                                         {
@@ -992,7 +992,7 @@ public partial class GameMain : MonoBehaviour
                                             Prog_Item_Tongs_Flag = true;
                                             Obj_29_zoom25_2_TongsNot.GetComponent<Renderer>().enabled = true;
                                             Dis_ItemGet(2);//トング
-                                            DateSave();
+                                            DataSave();
                                         }
                                         else
                                         {
@@ -1369,7 +1369,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1398,7 +1398,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1427,7 +1427,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1456,7 +1456,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1485,7 +1485,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1514,7 +1514,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1543,7 +1543,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1572,7 +1572,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1601,7 +1601,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1630,7 +1630,7 @@ public partial class GameMain : MonoBehaviour
                                         {
                                             Prog_Gimmic_SofaBox_Clear_Flag = true;
                                             SoundManager.Instance.PlaySE(7);
-                                            DateSave();
+                                            DataSave();
                                         }
                                     }
                                     else
@@ -1683,7 +1683,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
 
@@ -1707,7 +1707,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
                                 case "28_zoom24_4_Locker1Open":   //ダーツの方の引き出し
@@ -1732,7 +1732,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
 
@@ -1758,7 +1758,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
 
@@ -1784,7 +1784,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
 
@@ -1808,7 +1808,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
 
@@ -1832,7 +1832,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
 
@@ -1856,7 +1856,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
 
@@ -1884,7 +1884,7 @@ public partial class GameMain : MonoBehaviour
                                     {
                                         Prog_Gimmic_PCBox_Clear_Flag = true;
                                         SoundManager.Instance.PlaySE(7);
-                                        DateSave();
+                                        DataSave();
                                     }
                                     break;
 
@@ -2215,7 +2215,7 @@ public partial class GameMain : MonoBehaviour
                                                             Obj_19_zoom15_2_Print.GetComponent<Renderer>().enabled = true;
                                                             Obj_00_base0_3_WhiteboardRot.GetComponent<Renderer>().enabled = true;
                                                             Prog_Gimmic_Chess_Clear_Flag = true;
-                                                            DateSave();
+                                                            DataSave();
                                                         }
                                                     }
                                                 }

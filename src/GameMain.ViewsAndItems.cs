@@ -51,7 +51,7 @@ public partial class GameMain : MonoBehaviour
         Obj_00_base0_2_BearBoxOpen.GetComponent<Renderer>().enabled = true;//前
         Dis_ItemGet(3);
         Prog_Item_Choke_Flag = true;
-        DateSave();
+        DataSave();
         InputWait_Flag = false;
         yield break;
     }
@@ -81,7 +81,7 @@ public partial class GameMain : MonoBehaviour
         // renderer when a placed bishop is taken back.
         Obj_ChessNot1.GetComponent<Renderer>().enabled = false;
         Dis_ItemGet(0);
-        DateSave();
+        DataSave();
         InputWait_Flag = false;
         yield break;
     }
@@ -109,7 +109,7 @@ public partial class GameMain : MonoBehaviour
         // Same pairing as the bishop: the rook flag goes with hiding Obj_ChessNot2.
         Obj_ChessNot2.GetComponent<Renderer>().enabled = false;
         Dis_ItemGet(0);
-        DateSave();
+        DataSave();
         InputWait_Flag = false;
         yield break;
     }
@@ -135,7 +135,7 @@ public partial class GameMain : MonoBehaviour
         Prog_Item_ChessQueen_Flag = true;
         Obj_ChessNot3.GetComponent<Renderer>().enabled = false;
         Dis_ItemGet(0);
-        DateSave();
+        DataSave();
         InputWait_Flag = false;
         yield break;
     }
@@ -160,7 +160,7 @@ public partial class GameMain : MonoBehaviour
         Prog_Item_ChessKing_Flag = true;
         Obj_ChessNot4.GetComponent<Renderer>().enabled = false;
         Dis_ItemGet(0);
-        DateSave();
+        DataSave();
         InputWait_Flag = false;
         yield break;
     }
@@ -190,7 +190,7 @@ public partial class GameMain : MonoBehaviour
 
         Prog_Item_Key_Flag = true;
         Dis_ItemGet(4);
-        DateSave();
+        DataSave();
         InputWait_Flag = false;
         yield break;
     }
@@ -434,10 +434,10 @@ public partial class GameMain : MonoBehaviour
 
 
     /// <summary>
-    /// Views must have at least 43 entries, since 0 to 42 are all switched off. odd_ViewSpot must
+    /// Views must have at least 43 entries, since 0 to 42 are all switched off. next_ViewSpot must
     /// be one of them, or indexing throws after every view has already been hidden.
     /// </summary>
-    private void Change_ViewSpot(int odd_ViewSpot)
+    private void Change_ViewSpot(int next_ViewSpot)
     {
         ///全ての視点を消す
         for (int i = 0; i <= 42; i++)
@@ -445,9 +445,9 @@ public partial class GameMain : MonoBehaviour
             Views[i].SetActive(false);
         }
         ///指定した視点を表示
-        Views[odd_ViewSpot].SetActive(true);
+        Views[next_ViewSpot].SetActive(true);
         ///視点を変更
-        ViewSpot = odd_ViewSpot;
+        ViewSpot = next_ViewSpot;
         Debug.Log("現在の視点:" + ViewSpot);
     }
 
@@ -598,14 +598,14 @@ public partial class GameMain : MonoBehaviour
                     ItemSelectBigSENot_Flag = true;
 
                     ///選択中のアイテムの番号を保存
-                    int Forsi = ItemSelect_Flag;
+                    int ItemSelect_Keep = ItemSelect_Flag;
                     ///現在拡大しているアイテムを引っ込める
                     Dis_ItemWindow_Close(ItemSelectBig_Flag);
                     ///引っ込める処理で変更された選択アイテムのIGをもとに戻す
-                    ItemSelect_Flag = Forsi;
+                    ItemSelect_Flag = ItemSelect_Keep;
                     ///現在拡大しているアイテムを引っ込めて、指定したアイテムを拡大する
                     Dis_ItemWindowRun(IG_Flag);
-                    // Forsi restores the selection because Dis_ItemWindow_Close overwrites
+                    // ItemSelect_Keep restores the selection because Dis_ItemWindow_Close overwrites
                     // ItemSelect_Flag with the enlarged item. ItemSelectBigSENot_Flag mutes that
                     // close, so only the reopen sound plays.
                     Debug.Log("別アイテム拡大　ItemSelect_Flag:" + ItemSelect_Flag+ "ItemSelectBig_Flag" + ItemSelectBig_Flag);
@@ -680,8 +680,8 @@ public partial class GameMain : MonoBehaviour
         Debug.Log("アイテム拡大：" + ItemSelectBig_Flag);
 
         ///移動前のアイテムのポジションを保存。
-        Odd_ItemGets_Pos = ItemGets[IG_Flag].GetComponent<Transform>().position;
-        Odd_ItemGets_Scale = ItemGets[IG_Flag].GetComponent<Transform>().localScale;
+        Old_ItemGets_Pos = ItemGets[IG_Flag].GetComponent<Transform>().position;
+        Old_ItemGets_Scale = ItemGets[IG_Flag].GetComponent<Transform>().localScale;
         ///アイテムを中央に移動して拡大
         ItemGets[IG_Flag].GetComponent<Transform>().position = new Vector3(0f, 1f, 0);
         ItemGets[IG_Flag].GetComponent<Transform>().localScale = new Vector3(1f, 1f, 1f);
@@ -718,8 +718,8 @@ public partial class GameMain : MonoBehaviour
         ///現在のアイテムウインドウα値を下げて（消去）
         GameObject.Find("ItemWindow").GetComponent<CanvasRenderer>().SetAlpha(0f);
         //アイテムの位置と大きさを戻す
-        ItemGets[IG_Flag].GetComponent<Transform>().position = Odd_ItemGets_Pos;
-        ItemGets[IG_Flag].GetComponent<Transform>().localScale = Odd_ItemGets_Scale;
+        ItemGets[IG_Flag].GetComponent<Transform>().position = Old_ItemGets_Pos;
+        ItemGets[IG_Flag].GetComponent<Transform>().localScale = Old_ItemGets_Scale;
 
         ///拡大していたアイテムの表示順を戻す
         ItemGets[IG_Flag].GetComponent<Renderer>().sortingOrder = 40;

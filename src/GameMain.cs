@@ -35,7 +35,7 @@ public partial class GameMain : MonoBehaviour
     int[] ItemGet_Flag = new int[7];
     int ItemSelect_Flag, ItemSelectBig_Flag;
     bool ItemWindow_Flag, FirstItemGet_Flag, ItemSelectBigSENot_Flag;
-    Vector3 Odd_ItemGets_Pos, Odd_ItemGets_Scale;
+    Vector3 Old_ItemGets_Pos, Old_ItemGets_Scale;
 
     //--------------------------------------------進行フラグ（セーブする）
     bool Prog_Item_ChessKnight_Flag, Prog_Item_ChessBishop_Flag, Prog_Item_ChessRook_Flag,
@@ -64,7 +64,7 @@ public partial class GameMain : MonoBehaviour
     int[] Prog_Gimmic_ChessPut_Flag = new int[64];
 
     //--------------------------------------------入力・広告・演出
-    bool InputWait_Flag, DescriptionFlag, OPEnd_Flag, FlickFlag, DateLoad_Flag;
+    bool InputWait_Flag, DescriptionFlag, OPEnd_Flag, FlickFlag, DataLoad_Flag;
     bool NotInputAd_Flag, NotInputAd_TimeInputFlag, AnalyticsSave_Flag;
     float NotInputAd_OnTime, AdWaitTime;
     float OnTouchStart_x, OnTouchStart_y;
@@ -133,7 +133,7 @@ public partial class GameMain : MonoBehaviour
     /// <summary>
     /// 初期化時にデータを読み込む処理
     /// </summary>
-    void DateLoad()
+    void DataLoad()
     {
         //ボリューム保存フラグがオンの場合数値をセットする
         bool VolumeSave_Flag = false;
@@ -819,9 +819,9 @@ public partial class GameMain : MonoBehaviour
     } //データロード関数終
 
     /// <summary>
-    /// 進行状況をセーブする処理（DateLoadが読むキーをすべて書く）
+    /// 進行状況をセーブする処理（DataLoadが読むキーをすべて書く）
     /// </summary>
-    void DateSave()
+    void DataSave()
     {
         //★変換規則：bool型のものは0= FALSE 1= TRUEで保存する
         PlayerPrefs.SetInt("Prog_Item_ChessKnight_Flag", Convert.ToInt32(Prog_Item_ChessKnight_Flag));
