@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 2 to 15: the room played through the example's scene, and the rules they rest on.</summary>
+/// <summary>The room played through the example's scene, and the rules its puzzles rest on.</summary>
 public class PlayTests : GameTest
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 16 to 22: saving, options, ads, analytics and the camera, and their branches.</summary>
+/// <summary>Saving, options, ads, analytics and the camera, and their branches.</summary>
 public class ServiceTests : GameTest
 {
     [Fact]
