@@ -11,8 +11,6 @@ public partial class GameMain : MonoBehaviour {
 
 	//--------------------------------------------フォーカスが移ったらポーズ
 	void OnApplicationPause(bool pauseStatus) {
-		int Rand;
-
 		// True means the app is going to the background and false means it is coming back, so each
 		// switch adds to exactly one of the two counters.
 		if (pauseStatus) {
@@ -35,7 +33,7 @@ public partial class GameMain : MonoBehaviour {
 
 			// Range with int arguments excludes the upper bound, so Rand is 0, 1 or 2 and the
 			// return ad below fires on roughly one return in three.
-			Rand = UnityEngine.Random.Range (0,3);
+			int Rand = UnityEngine.Random.Range (0,3);
 			Debug.Log ("Rand:" + Rand);
 
 			//----------------------------------------------フォーカス移動の際のインタースティシャル広告確率配信

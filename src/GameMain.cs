@@ -136,10 +136,9 @@ public partial class GameMain : MonoBehaviour
     void DataLoad()
     {
         //ボリューム保存フラグがオンの場合数値をセットする
-        bool VolumeSave_Flag = false;
         // A missing key reads as 0, so a first run or a wiped save leaves this false and the
         // current volumes stay as they are.
-        VolumeSave_Flag = Convert.ToBoolean(PlayerPrefs.GetInt("VolumeSave_Flag"));
+        bool VolumeSave_Flag = Convert.ToBoolean(PlayerPrefs.GetInt("VolumeSave_Flag"));
         if (VolumeSave_Flag)
         {
             // Volumes are read only when the flag says they were saved. Reading them without the
